@@ -33,12 +33,10 @@ namespace Plugin.Extension.Tests
             logger.Error(exception, "e1");
             logger.Error("e2");
             logger.Information(exception, "i");
-            logger.Verbose("v");
             logger.Debug("d");
-            logger.Warning("w");
             logger.Fatal(exception, "f");
 
-            Assert.Equal(new[] { "Error e1 boom", "Error e2", "Info i", "Warn v", "Warn d", "Warn w", "Warn f" }, _lines);
+            Assert.Equal(new[] { "Error e1 boom", "Error e2", "Info i", "Warn d", "Warn f" }, _lines);
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace Plugin.Extension.Tests
             logger.Debug("d");
             logger.Fatal(exception, "f");
 
-            Assert.Equal(new[] { "Error e1 boom", "Error e2", "Info i", "Warn d", "Warn f" }, _lines);
+            Assert.Equal(new[] { "Error e1 boom", "Error e2", "Info i", "Warn d", "Error f boom" }, _lines);
         }
 
         [Fact]

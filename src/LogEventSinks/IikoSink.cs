@@ -6,8 +6,8 @@ using Serilog.Events;
 namespace Plugin.Extension.LogEventSinks
 {
     /// <summary>
-    /// Maps Serilog levels onto the terminal log: Error stays Error, Information stays Info, and
-    /// every other level, including Debug, Verbose and Fatal, is written as Warn.
+    /// Maps Serilog levels onto the terminal log: Error and Fatal are written as Error, Information
+    /// stays Info, and every other level, including Debug and Verbose, is written as Warn.
     /// </summary>
     public class IikoSink : ILogEventSink
     {
@@ -23,12 +23,12 @@ namespace Plugin.Extension.LogEventSinks
             // A null format provider renders with the current culture.
             var renderMessage = logEvent.RenderMessage(_formatProvider);
             
-            // The exception is attached only for Error; at other levels it is dropped and only the
-            // message is written.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // The exception is attached only for Error and Fatal; at other levels it is dropped and
+            // only the message is written.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
                 PluginContext.Log.Error(renderMessage, logEvent.Exception);
 
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
                 PluginContext.Log.Error(renderMessage);
 
             else if (logEvent.Level == LogEventLevel.Information)
